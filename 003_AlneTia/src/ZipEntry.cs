@@ -1,0 +1,656 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Chilkat {
+
+	/// <summary>
+	/// Represents a file, directory, or directory tree within an archive.
+	/// </summary>
+	public partial class ZipEntry : IDisposable
+	{
+	private object m_lockImpl;
+	private unsafe ClsZipEntry *m_impl;
+	private AbortCheckEventHandler m_onAbortCheck;
+	private PercentDoneEventHandler m_onPercentDone;
+	private ProgressInfoEventHandler m_onProgressInfo;
+	private TextDataEventHandler m_onTextData;
+	private BinaryDataEventHandler m_onBinaryData;
+	private TaskCompletedEventHandler m_onTaskCompleted;
+
+	// The PInvoke layer calls this constructor to create a Chilkat object reference.
+	public unsafe ZipEntry(void *impl)
+	  {
+	    m_impl = (ClsZipEntry *)impl;
+	    m_lockImpl = new System.Object();
+
+	    if (m_impl != null) {
+		ckIntChilkatNative.RefCountedObject_incRefCount((RefCountedObject *)m_impl); 
+	      }
+	
+	    ckIntChilkatNative.g_wrapperCode = 71; 
+	  }
+
+	// The default constructor creates a Chilkat object reference
+	// as if by calling new chilkat++::ClsZipEntry().
+	public unsafe ZipEntry()
+	  {
+	    m_lockImpl = new System.Object();
+	    m_impl = cki100ChilkatNative.ZipEntry_deprecatedCreate();
+	    if (m_impl != null) {
+		ckIntChilkatNative.RefCountedObject_incRefCount((RefCountedObject *)m_impl); 
+	      }
+
+	    ckIntChilkatNative.g_wrapperCode = 71; 
+	  }
+
+	public unsafe void *getImpl()
+	  {
+	    return (void *)m_impl;
+	  }
+
+	/// <summary>
+	/// The callback proc returns true to enable events, false to disable events.
+	///</summary>
+	public bool EnableEvents {
+	  [return: MarshalAs(UnmanagedType.U1)]
+	  get {
+	    return true;
+	  }
+	  [param: MarshalAs(UnmanagedType.U1)]
+	  set {
+	  }
+	}
+
+	/// <summary>
+	/// Occurs zero or more times during method calls to allow the
+	/// application to prematurely abort an method call.
+	/// </summary>
+	public event AbortCheckEventHandler OnAbortCheck {
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  add {
+	    m_onAbortCheck = (AbortCheckEventHandler)Delegate.Combine(m_onAbortCheck, value);
+	  }
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  remove {
+	    m_onAbortCheck = (AbortCheckEventHandler)Delegate.Remove(m_onAbortCheck, value);
+	  }
+	}
+
+	public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
+	protected void raise_OnAbortCheck(System.Object value0, AbortCheckEventArgs value1) {
+	  AbortCheckEventHandler handler = m_onAbortCheck;
+	  if (handler != null) {
+	    handler(value0,value1);
+	  }
+	}
+
+	public void FireAbortCheck(object sender, AbortCheckEventArgs args) {
+	  AbortCheckEventHandler handler = m_onAbortCheck;
+	  if (handler != null) {
+	    handler(sender,args);
+	  }
+	}
+
+	/// <summary>
+	/// Occurs one or more times during method calls to indicate how
+	/// much time will be or has been consumed.
+	/// </summary>
+	public event PercentDoneEventHandler OnPercentDone {
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  add {
+	    m_onPercentDone = (PercentDoneEventHandler)Delegate.Combine(m_onPercentDone, value);
+	  }
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  remove {
+	    m_onPercentDone = (PercentDoneEventHandler)Delegate.Remove(m_onPercentDone, value);
+	  }
+	}
+
+	public delegate void PercentDoneEventHandler(object sender, PercentDoneEventArgs args);
+	protected void raise_OnPercentDone(System.Object value0, PercentDoneEventArgs value1) {
+	  PercentDoneEventHandler handler = m_onPercentDone;
+	  if (handler != null) {
+	    handler(value0,value1);
+	  }
+	}
+
+	public void FirePercentDone(object sender, PercentDoneEventArgs args) {
+	  PercentDoneEventHandler handler = m_onPercentDone;
+	  if (handler != null) {
+	    handler(sender,args);
+	  }
+	}
+
+	/// <summary>
+	/// Occurs zero or more times during method calls to provide methodl
+	/// sub-progress information that can't otherwise be monitored via
+	/// AbortCheck or PercentDone.
+	/// </summary>
+	public event ProgressInfoEventHandler OnProgressInfo {
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  add {
+	    m_onProgressInfo = (ProgressInfoEventHandler)Delegate.Combine(m_onProgressInfo, value);
+	  }
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  remove {
+	    m_onProgressInfo = (ProgressInfoEventHandler)Delegate.Remove(m_onProgressInfo, value);
+	  }
+	}
+
+	public delegate void ProgressInfoEventHandler(object sender, ProgressInfoEventArgs args);
+	protected void raise_OnProgressInfo(System.Object value0, ProgressInfoEventArgs value1) {
+	  ProgressInfoEventHandler handler = m_onProgressInfo;
+	  if (handler != null) {
+	    handler(value0,value1);
+	  }
+	}
+
+	public void FireProgressInfo(object sender, ProgressInfoEventArgs args) {
+	  ProgressInfoEventHandler handler = m_onProgressInfo;
+	  if (handler != null) {
+	    handler(sender,args);
+	  }
+	}
+
+	/// <summary>
+	/// Occurs for zero or more chunks of text data received.
+	/// </summary>
+	public event TextDataEventHandler OnTextData {
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  add {
+	    m_onTextData = (TextDataEventHandler)Delegate.Combine(m_onTextData, value);
+	  }
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  remove {
+	    m_onTextData = (TextDataEventHandler)Delegate.Remove(m_onTextData, value);
+	  }
+	}
+
+	public delegate void TextDataEventHandler(object sender, TextDataEventArgs args);
+	protected void raise_OnTextData(System.Object value0, TextDataEventArgs value1) {
+	  TextDataEventHandler handler = m_onTextData;
+	  if (handler != null) {
+	    handler(value0,value1);
+	  }
+	}
+
+	public void FireTextData(object sender, TextDataEventArgs args) {
+	  TextDataEventHandler handler = m_onTextData;
+	  if (handler != null) {
+	    handler(sender,args);
+	  }
+	}
+
+	/// <summary>
+	/// Occurs for zero or more chunks of binary data received.
+	/// </summary>
+	public event BinaryDataEventHandler OnBinaryData {
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  add {
+	    m_onBinaryData = (BinaryDataEventHandler)Delegate.Combine(m_onBinaryData, value);
+	  }
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  remove {
+	    m_onBinaryData = (BinaryDataEventHandler)Delegate.Remove(m_onBinaryData, value);
+	  }
+	}
+
+	public delegate void BinaryDataEventHandler(object sender, BinaryDataEventArgs args);
+	protected void raise_OnBinaryData(System.Object value0, BinaryDataEventArgs value1) {
+	  BinaryDataEventHandler handler = m_onBinaryData;
+	  if (handler != null) {
+	    handler(value0,value1);
+	  }
+	}
+
+	public void FireBinaryData(object sender, BinaryDataEventArgs args) {
+	  BinaryDataEventHandler handler = m_onBinaryData;
+	  if (handler != null) {
+	    handler(sender,args);
+	  }
+	}
+
+	/// <summary>
+	/// Occurs when a task has completed in a background thread.
+	/// This applies to method calls ending in Async and
+	/// methods that return a Task.
+	///
+	/// When OnTaskCompleted occurs, call the Get* methods to obtain
+	/// the result from the task.
+	///
+	/// </summary>
+	public event TaskCompletedEventHandler OnTaskCompleted {
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  add {
+	    m_onTaskCompleted = (TaskCompletedEventHandler)Delegate.Combine(m_onTaskCompleted, value);
+	  }
+	  [MethodImpl(MethodImplOptions.Synchronized)]
+	  remove {
+	    m_onTaskCompleted = (TaskCompletedEventHandler)Delegate.Remove(m_onTaskCompleted, value);
+	  }
+	}
+
+	public delegate void TaskCompletedEventHandler(object sender, TaskCompletedEventArgs args);
+	protected void raise_OnTaskCompleted(System.Object value0, TaskCompletedEventArgs value1) {
+	  TaskCompletedEventHandler handler = m_onTaskCompleted;
+	  if (handler != null) {
+	    handler(value0,value1);
+	  }
+	}
+
+	public void FireTaskCompleted(object sender, TaskCompletedEventArgs args) {
+	  TaskCompletedEventHandler handler = m_onTaskCompleted;
+	  if (handler != null) {
+	    handler(sender,args);
+	  }
+	}
+
+	/// <summary>
+	/// The compressed length of the data. For benchmarking and statistics
+	/// purposes only.
+	/// </summary>
+	public unsafe uint CompressedLength {
+	  get {
+	    if (m_impl == null) {
+		return (uint) 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getCompressedLength(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// The 64-bit compressed length of the data. For benchmarking
+	/// and statistics purposes only.
+	/// </summary>
+	public unsafe long CompressedLength64 {
+	  get {
+	    if (m_impl == null) {
+		return (long) 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getCompressedLength64(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// Controls the degree of zip compression used for the next
+	/// call to AppendFile or AppendString. Legal values are 0-9.
+	/// 0 indicates no compression and 9 indicates strongest compression.
+	/// </summary>
+	public unsafe int CompressionLevel {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getCompressionLevel(m_impl);
+	  }
+	  set {
+	    if (m_impl != null) {
+		cki100ChilkatNative.ZipEntry_putCompressionLevel(m_impl,value);
+	      }
+	  }
+	}
+
+	/// <summary>
+	/// The desired compression method to be performed by the next
+	/// call to AppendFile or AppendString.
+	/// 
+	/// 0 is no compression.
+	/// 8 is the normal deflate compression method.
+	/// </summary>
+	public unsafe int CompressionMethod {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getCompressionMethod(m_impl);
+	  }
+	  set {
+	    if (m_impl != null) {
+		cki100ChilkatNative.ZipEntry_putCompressionMethod(m_impl,value);
+	      }
+	  }
+	}
+
+	/// <summary>
+	/// The 32-bit CRC32 of the uncompressed data. For benchmarking and
+	/// statistic purposes only.
+	/// </summary>
+	public unsafe int Crc {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return (int)cki100ChilkatNative.ZipEntry_getCrc(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// The length in bytes of the password used to derive the encryption key.
+	/// </summary>
+	public unsafe int EncryptionKeyLen {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getEncryptionKeyLen(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// An integer that uniquely identifies an entry within a ZipEntry tree. A general rule is
+	/// that if the EntryID is smaller, then it comes... earlier, but that is an over-simplification.
+	/// Directories will come before files, for example.
+	/// </summary>
+	public unsafe int EntryID {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getEntryID(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// 0 = zip entry is a file
+	/// 1 = zip entry is a directory
+	///</summary>
+	public unsafe int EntryType {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getEntryType(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// The minimum number of milliseconds between OnHeartbeat callbacks. For example, if HeartbeatMs
+	/// = 400, then your OnHeartbeat callback method will fire approximately every 400 ms.
+	///</summary>
+	public unsafe int HeartbeatMs {
+	  get {
+	    if (m_impl == null) {
+		return 0;
+	      }
+	    return ckIntChilkatNative.ClsBase_get_HeartbeatMs((ClsBase *)m_impl);
+	  }
+	  set {
+	    if (m_impl != null) {
+		ckIntChilkatNative.ClsBase_put_HeartbeatMs((ClsBase *)m_impl,value);
+	      }
+	  }
+	}
+
+	/// <summary>
+	/// Indicates if the zip entry is (or was to be) AES (advanced encryption standard) encrypted.
+	///</summary>
+	public unsafe bool IsAesEncrypted {
+	  [return: MarshalAs(UnmanagedType.U1)]
+	  get {
+	    if (m_impl == null) {
+		return false;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getIsAesEncrypted(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// Indicates if the ZipEntry is a directory or directory tree.
+	/// </summary>
+	public unsafe bool IsDirectory {
+	  [return: MarshalAs(UnmanagedType.U1)]
+	  get {
+	    if (m_impl == null) {
+		return false;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getIsDirectory(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// Indicates the success or failure of the most recent method called.
+	/// If a method returns a boolean, then the return value is the success/failure indicator
+	/// and LastMethodSuccess is redundant. (Note: Methods that return other types such
+	/// as integers, floats, date/time values, strings, XML, or binary data have no way
+	/// to indicate success or failure. For such methods, LastMethodSuccess should be checked
+	/// after the method returns to determine if the method succeeded or failed.)
+	///</summary>
+	public unsafe bool LastMethodSuccess {
+	  [return: MarshalAs(UnmanagedType.U1)]
+	  get {
+	    if (m_impl == null) {
+		return false;
+	      }
+	    return ckIntChilkatNative.ClsBase_get_LastMethodSuccess((ClsBase *)m_impl);
+	  }
+	  [param: MarshalAs(UnmanagedType.U1)]
+	  set {
+	    if (m_impl != null) {
+		ckIntChilkatNative.ClsBase_put_LastMethodSuccess((ClsBase *)m_impl,value);
+	      }
+	  }
+	}
+
+	/// <summary>
+	/// Controls whether the next file appended will be considered a text file or binary file. If
+	/// TextFlag is true, CR LF's will be converted to LF upon unzip.
+	/// </summary>
+	public unsafe bool TextFlag {
+	  [return: MarshalAs(UnmanagedType.U1)]
+	  get {
+	    if (m_impl == null) {
+		return false;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getTextFlag(m_impl);
+	  }
+	  [param: MarshalAs(UnmanagedType.U1)]
+	  set {
+	    if (m_impl != null) {
+		cki100ChilkatNative.ZipEntry_putTextFlag(m_impl,value);
+	      }
+	  }
+	}
+
+	/// <summary>
+	/// The uncompressed length of the data associated with this entry. This is the
+	/// exact length of the file that will be stored if the archive is unzipped to
+	/// disk. For benchmarking and statistical purposes only.
+	/// </summary>
+	public unsafe uint UncompressedLength {
+	  get {
+	    if (m_impl == null) {
+		return (uint) 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getUncompressedLength(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// The 64-bit uncompressed length of the data associated with this entry. This is the
+	/// exact length of the file that will be stored if the archive is unzipped to
+	/// disk. For benchmarking and statistical purposes only.
+	///</summary>
+	public unsafe long UncompressedLength64 {
+	  get {
+	    if (m_impl == null) {
+		return (long) 0;
+	      }
+	    return cki100ChilkatNative.ZipEntry_getUncompressedLength64(m_impl);
+	  }
+	}
+
+	/// <summary>
+	/// Returns the file modification date/time for the current record.
+	/// Returns null if that there is no current record.
+	/// </summary>
+	public unsafe CkDateTime GetDt()
+	  {
+	    System.Threading.Monitor.Enter(m_lockImpl);
+
+	    if (m_impl == null) {
+		System.Threading.Monitor.Exit(m_lockImpl);
+		return null;
+	      }
+	    if (m_impl->m_magic != -1726921558) {
+		System.Threading.Monitor.Exit(m_lockImpl);
+		return null;
+	      }
+
+	    m_impl->m_inUseFlag = 0;  
+
+	    ClsDateTime *retObj = cki100ChilkatNative.ZipEntry_GetDt(m_impl); 
+	    if (retObj != null) {
+		m_impl->m_inUseFlag = 1;
+	      }
+
+	    CkDateTime retObj2 = null;
+	    if (retObj != null) {
+		retObj2 = new CkDateTime((void*)retObj);
+	      }
+
+	    System.Threading.Monitor.Exit(m_lockImpl);
+
+	    return retObj2;
+	  }
+
+	/// <summary>
+	/// Advances to the next zip entry in the tree in the pre-order sequence.
+	/// The "IsDirectory" property indicates if the current record is a file or
+	/// directory (or directory tree).
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool GetNext()
+	  {
+	    System.Threading.Monitor.Enter(m_lockImpl);
+
+	    if (m_impl == null) {
+		System.Threading.Monitor.Exit(m_lockImpl);
+		return false;
+	      }
+	    if (m_impl->m_magic != -1726921558) {
+		System.Threading.Monitor.Exit(m_lockImpl);
+		return false;
+	      }
+
+	    m_impl->m_inUseFlag = 0;  
+
+	    bool retval = cki100ChilkatNative.ZipEntry_GetNext(m_impl); 
+	    m_impl->m_inUseFlag = 1;
+
+	    System.Threading.Monitor.Exit(m_lockImpl);
+
+	    return retval;
+	  }
+
+	/// <summary>
+	/// Loads a task object with a method call in order to call the task asynchronously.
+	/// See Using a Task to Run a Method Asynchronously for more information.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool LoadTaskCaller(Task task)
+	  {
+	    if (task == null)  {
+		return false;
+	      }
+
+	    ClsTask *tkImpl = (ClsTask *)task.getImpl();
+	    if (tkImpl == null) {
+		return false;
+	      }
+
+	    ClsZipEntry *impl_out = (ClsZipEntry *)ckIntChilkatNative.Internal_ClsAsynchOpCreate(tkImpl,26U);
+	    if (impl_out == null) {
+		return false;
+	      }
+	    
+	    if (m_impl != null) {
+		ckIntChilkatNative.RefCountedObject_decRefCount((RefCountedObject *)m_impl);
+	      }
+	    ckIntChilkatNative.RefCountedObject_incRefCount((RefCountedObject *)impl_out); 
+
+	    m_impl = impl_out;
+
+	    return true;
+	  }
+
+	/// <summary>
+	///  Returns the sibling ZipEntry after the current ZipEntry. It is useful for iterating over
+	///  each entry at the same level of the tree (not below and not above). Will
+	/// return nothing (returns null value) if there are no more sibling entries.
+	/// </summary>
+	public unsafe ZipEntry NextEntry()
+	  {
+	    System.Threading.Monitor.Enter(m_lockImpl);
+
+	    if (m_impl == null) {
+		System.Threading.Monitor.Exit(m_lockImpl);
+		return null;
+	      }
+	    if (m_impl->m_magic != -1726921558) {
+		System.Threading.Monitor.Exit(m_lockImpl);
+		return null;
+	      }
+
+	    m_impl->m_inUseFlag = 0;  
+
+	    ClsZipEntry *retObj = cki100ChilkatNative.ZipEntry_NextEntry(m_impl); 
+	    if (retObj != null) {
+		m_impl->m_inUseFlag = 1;
+	      }
+
+	    ZipEntry retObj2 = null;
+	    if (retObj != null) {
+		retObj2 = new ZipEntry((void*)retObj);
+	      }
+
+	    System.Threading.Monitor.Exit(m_lockImpl);
+
+	    return retObj2;
+	  }
+
+	#region IDisposable Members
+
+	~ZipEntry()
+	  {
+	    Dispose(false);
+	  }
+
+	/// <summary>
+	/// Explicitly disposes of the underlying Chilkat Library C++ resources.
+	/// When Dispose is called, the underlying C++ resources owned 
+	/// by the Chilkat object are freed.  Additional calls to Dispose 
+	/// have no meaning -- as all resources have already been freed.
+	/// The Dispose method 
+	/// can also be called by the CLR if the garbage collector determines the
+	/// object is no longer needed.  In this context, Dispose is implicitly called 
+	/// by the garbage collector's finalizer thread.  Note that the unpredictable
+	/// timing of when the garbage collector calls an object's finalizer is 
+	/// the reason why applications should always call the Dispose method when 
+	/// finished with the object. See 
+	/// http://msdn2.microsoft.com/en-us/library/system.idisposable.dispose.aspx 
+	/// for more information.
+	/// </summary>
+        [HandleProcessCorruptedStateExceptions]
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	  {
+	    if (disposing) {
+		OnDestroy();
+	      }
+	    else {
+		OnFinalize();
+	      }
+	  }
+
+
+	public void Dispose()
+	  {
+	    Dispose(true);
+	    GC.SuppressFinalize(this);
+	  }
+
+	#endregion
+      }
+	
+}

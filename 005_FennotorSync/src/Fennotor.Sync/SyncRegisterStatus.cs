@@ -1,0 +1,11 @@
+using System;
+
+namespace Fennotor.Sync
+{
+	public class SyncRegisterStatus
+	{
+		public DateTime? LastChange { get; set; }
+
+		public SyncFailedRecord[] FailedRecords {get; set;}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Fennotor.Sync
+{
+	public class SyncSettingStatus
+	{
+		public DateTime? LastCompleted { get; set; }
+	}
+}

@@ -1,0 +1,6 @@
+namespace Fennotor.Import.Data.UniV3.Customers
+{
+    class SyncCreateFailedUniCustomerException
+    {
+    }
+}
