@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO.Compression;
 using Fennotor.Common.Utils.ObjectExtensions;
+using Fennotor.Import.Data.UniV3.Customers;
 using Fennotor.Import.Data.UniV3.OrderContracts.Logging;
 using Fennotor.Import.Data.UniV3.OrderContracts.ProjectNumberProviders;
 using Fennotor.Import.Data.UniV3.OrderContracts.Utils;
@@ -34,7 +35,7 @@ namespace Fennotor.Import.Data.UniV3.OrderContracts
             OrderContractNumber = 0;
             OrderContractDescription = "";
 
-            Header = new HeaderDictionary();
+            Header = new MyDictionary();
         }
 
         private void Log(LogLevel logLevel, string message, Exception exception = null)

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Fennotor.Interop.UniV3.Layouts;
 using Fennotor.Interop.UniV3;
 using Fennotor.Common.Utils.ObjectExtensions;
+using Fennotor.Import.Data.UniV3.Customers;
 using System.Data;
 using System.Linq;
 using Fennotor.Import.Data.UniV3.Orders.Utils;
@@ -37,8 +38,8 @@ namespace Fennotor.Import.Data.UniV3.Orders
             IsOrderDelivery = true;
             OrderNumberProvider = new ContractingOrderNumberProvider(connection);
 
-            Header = new HeaderDictionary();
-            Product = new HeaderDictionary();
+            Header = new MyDictionary();
+            Product = new MyDictionary();
             Rows = new DataTable();
             var la = UniLayout.Load(Connection, "article_matrix", "latData", -1, -1).ToDataTable();
             var validRows = from x in la.AsEnumerable()
