@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+	public class ZatcaTests
+	{
+		private static String Invoice(String id, String uuid) =>
+			"<Invoice xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Invoice-2\" xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\">" +
+			"<cbc:ID>" + id + "</cbc:ID>" + (uuid == null ? "" : "<cbc:UUID>" + uuid + "</cbc:UUID>") + "</Invoice>";
+
+		private static (String folder, String prefix, zatca.Zatca service) Create(params (String name, String uuid)[] invoices)
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			var prefix = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
+			listener.Stop();
+
+			var folder = Path.Combine(Path.GetTempPath(), "zatca-" + Guid.NewGuid());
+			Directory.CreateDirectory(Path.Combine(folder, "Invoices"));
+			foreach (var (name, uuid) in invoices)
+				File.WriteAllText(Path.Combine(folder, "Invoices", name), Invoice(name, uuid));
+			File.WriteAllText(Path.Combine(folder, "appsettings.json"),
+				"{ \"Configurations\": { \"ReportingUriSimulation\": \"" + prefix + "e-invoicing/simulation/invoices/reporting/single\", \"XmlFilePath\": \"Invoices\", \"Interval\": 200 } }");
+			return (folder, prefix, new zatca.Zatca(Path.Combine(folder, "appsettings.json")));
+		}
+
+		private static String[] Log(String source) =>
+			File.ReadAllLines(zatca.ExceptionHandler.ExceptionHandler.LogFile).Where(x => x.Contains("[" + source + "]")).ToArray();
+
+		private static void WaitFor(Func<Boolean> condition)
+		{
+			var watch = Stopwatch.StartNew();
+			while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+				Thread.Sleep(100);
+			Assert.True(condition());
+		}
+
+		[Fact]
+		public void GoodInvoiceIsReportedOnceAndTheBadOnesErrorsAreLogged()
+		{
+			var good = Guid.NewGuid() + ".xml";
+			var bad = Guid.NewGuid() + ".xml";
+			var (folder, prefix, service) = Create((good, "3cf5ee18-ee25-44ea-a444-2c37ba7f28be"), (bad, null));
+			var authority = ZatcaSimulator.Program.Start(prefix);
+
+			service.OnDebug();
+			WaitFor(() => Log(bad).Length >= 6);
+			authority.Stop();
+			service.Stop();
+
+			Assert.Equal(new[] { "REPORTED (HTTP 200, uuid 3cf5ee18-ee25-44ea-a444-2c37ba7f28be)", "INFO invoice-accepted: The invoice is well-formed and its hash and UUID match" },
+				Log(good).Select(x => x.Substring(x.IndexOf("] ") + 2)));
+			Assert.True(File.Exists(Path.Combine(folder, "Invoices", "Reported", good)));
+			Assert.Contains(Log(bad), x => x.EndsWith("] ERROR missing-uuid: The invoice has no cbc:UUID"));
+			Assert.True(File.Exists(Path.Combine(folder, "Invoices", bad)));
+		}
+
+		[Fact]
+		public void UnreachableAuthorityIsLoggedAndTheInvoiceIsSentOnTheNextInterval()
+		{
+			var name = Guid.NewGuid() + ".xml";
+			var (folder, prefix, service) = Create((name, "8e6000cf-1a98-4174-b3e7-b5d5954bc10d"));
+
+			service.OnDebug();
+			WaitFor(() => Log(name).Any(x => x.Contains("] ERROR System.AggregateException")));
+			var authority = ZatcaSimulator.Program.Start(prefix);
+			WaitFor(() => Log(name).Any(x => x.Contains("] REPORTED")));
+			authority.Stop();
+			service.Stop();
+		}
+	}
+}
