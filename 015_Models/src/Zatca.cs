@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -112,12 +113,11 @@ namespace zatca
             var name = Path.GetFileName(file);
             log.WriteLog($"{result.reportingStatus} (HTTP {(int)response.StatusCode}, uuid {request.uuid})", name);
             var validation = result.validationResults;
-            foreach (var message in validation?.infoMessages ?? Enumerable.Empty<InfoMessage>())
-                log.WriteLog($"INFO {message.code}: {message.message}", name);
-            foreach (var message in validation?.warningMessages ?? Enumerable.Empty<WarningMessage>())
-                log.WriteLog($"WARNING {message.code}: {message.message}", name);
-            foreach (var message in validation?.errorMessages ?? Enumerable.Empty<ErrorMessage>())
-                log.WriteLog($"ERROR {message.code}: {message.message}", name);
+            var messages = (validation?.infoMessages ?? new List<InfoMessage>()).Cast<ValidationMessage>()
+                .Concat(validation?.warningMessages ?? new List<WarningMessage>())
+                .Concat(validation?.errorMessages ?? new List<ErrorMessage>());
+            foreach (var message in messages)
+                log.WriteLog($"{message.type} {message.code}: {message.message}", name);
 
             if (result.reportingStatus == "REPORTED")
             {

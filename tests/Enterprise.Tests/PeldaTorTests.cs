@@ -27,14 +27,6 @@ namespace Enterprise.Tests
 			}
 		}
 
-		private static void WaitFor(Func<Boolean> condition)
-		{
-			var watch = Stopwatch.StartNew();
-			while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
-				Thread.Sleep(50);
-			Assert.True(condition());
-		}
-
 		[Fact]
 		public void PingAndProcessId()
 		{
@@ -63,12 +55,12 @@ namespace Enterprise.Tests
 			service.CancelSync();
 			silent.Stop();
 
-			WaitFor(() => sink.FailedClients().Length == 1);
+			Wait.For(() => sink.FailedClients().Length == 1);
 			Assert.Equal(new[] { 1 }, sink.FailedClients());
 			Assert.Null(service.GetSyncStatus());
 
 			service.StartSync(connectionString, 1, 4, 2024);
-			WaitFor(() => sink.FailedClients().Length == 2);
+			Wait.For(() => sink.FailedClients().Length == 2);
 			Assert.Equal(new[] { 1, 4 }, sink.FailedClients());
 			Assert.Null(service.GetSyncStatus());
 		}

@@ -1,10 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -34,14 +32,6 @@ namespace Enterprise.Tests
 		private static String[] Log(String source) =>
 			File.ReadAllLines(zatca.ExceptionHandler.ExceptionHandler.LogFile).Where(x => x.Contains("[" + source + "]")).ToArray();
 
-		private static void WaitFor(Func<Boolean> condition)
-		{
-			var watch = Stopwatch.StartNew();
-			while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
-				Thread.Sleep(100);
-			Assert.True(condition());
-		}
-
 		[Fact]
 		public void GoodInvoiceIsReportedOnceAndTheBadOnesErrorsAreLogged()
 		{
@@ -51,7 +41,7 @@ namespace Enterprise.Tests
 			var authority = ZatcaSimulator.Program.Start(prefix);
 
 			service.OnDebug();
-			WaitFor(() => Log(bad).Length >= 6);
+			Wait.For(() => Log(bad).Length >= 6);
 			authority.Stop();
 			service.Stop();
 
@@ -69,9 +59,9 @@ namespace Enterprise.Tests
 			var (folder, prefix, service) = Create((name, "8e6000cf-1a98-4174-b3e7-b5d5954bc10d"));
 
 			service.OnDebug();
-			WaitFor(() => Log(name).Any(x => x.Contains("] ERROR System.AggregateException")));
+			Wait.For(() => Log(name).Any(x => x.Contains("] ERROR System.AggregateException")));
 			var authority = ZatcaSimulator.Program.Start(prefix);
-			WaitFor(() => Log(name).Any(x => x.Contains("] REPORTED")));
+			Wait.For(() => Log(name).Any(x => x.Contains("] REPORTED")));
 			authority.Stop();
 			service.Stop();
 		}

@@ -1,6 +1,9 @@
 namespace zatca.Model
 {
-    public class InfoMessage
+    /// <summary>
+    /// One message of the authority's validation results.
+    /// </summary>
+    public abstract class ValidationMessage
     {
         public string type { get; set; }
         public string code { get; set; }
@@ -9,21 +12,15 @@ namespace zatca.Model
         public string status { get; set; }
     }
 
-    public class WarningMessage
+    public class InfoMessage : ValidationMessage
     {
-        public string type { get; set; }
-        public string code { get; set; }
-        public string category { get; set; }
-        public string message { get; set; }
-        public string status { get; set; }
     }
 
-    public class ErrorMessage
+    public class WarningMessage : ValidationMessage
     {
-        public string type { get; set; }
-        public string code { get; set; }
-        public string category { get; set; }
-        public string message { get; set; }
-        public string status { get; set; }
+    }
+
+    public class ErrorMessage : ValidationMessage
+    {
     }
 }
