@@ -1,0 +1,9 @@
+namespace Nexo_Import_Kontrahentow_XLS
+{
+    public enum ERodzajOperacji
+    {
+        Import,
+        Aktualizacja,
+        AktualizacjaIImport
+    }
+}
