@@ -60,7 +60,7 @@ namespace InsERT.Moria.API
 {
     public class DanePolaczenia
     {
-        public string ConnectionString { get; private set; }
+        internal string ConnectionString { get; private set; }
 
         public static DanePolaczenia Jawne(string serwer, string baza, bool uwierzytelnianieWindows, string uzytkownik, string haslo,
             bool szyfrowanie, string serwerPrzestrzeni, string bazaPrzestrzeni, string uzytkownikPrzestrzeni, string hasloPrzestrzeni, string katalog, string rola)
