@@ -29,7 +29,7 @@ namespace Enterprise.Tests
 			var wiersz = new[]
 			{
 				("Symbol", "HURT-01"), ("Nazwa", "Hurtownia Lech"), ("NIP", "5250001009"), ("Ulica", "Długa"),
-				("Miejscowość", "Gdańsk"), ("Telefon", "600100200"), ("Aktywny", "nie"),
+				("Miejscowość", "Gdańsk"), ("Telefon", "600100200"), ("Aktywny", "nie"), ("ZgodaOtrzymywanieNewsletteraVendero", "tak"),
 			};
 
 			foreach (var (pole, wartosc) in wiersz)
@@ -43,6 +43,7 @@ namespace Enterprise.Tests
 			var telefon = Assert.Single(dane.Kontakty);
 			Assert.Equal(("telefon", "600100200", true), (telefon.Rodzaj.Nazwa, telefon.Wartosc, telefon.Podstawowy));
 			Assert.False(dane.Aktywny);
+			Assert.True(dane.ZgodaNaOtrzymywanieNewsletteraVendero);
 			Assert.Equal("Błędna wartość pola Metoda kasowa - musi być: 0/1/TAK/NIE/TRUE/FALSE.\n", blad.wiadomosc);
 			Assert.True(podmiot.Zapisz());
 			Assert.Same(dane, wyszukiwacz.managerPodmiotow.Znajdz("HURT-01").Dane);

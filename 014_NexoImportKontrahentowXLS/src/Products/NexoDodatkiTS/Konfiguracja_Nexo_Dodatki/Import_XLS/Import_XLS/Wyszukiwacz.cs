@@ -1416,7 +1416,7 @@ namespace Nexo_Import_Kontrahentow_XLS
                     else
                         log += "Błędna wartość pola ZgodaOtrzymywanieInforZaPomocaSrodKomElektr - musi być: 0/1/TAK/NIE/TRUE/FALSE.\n";
                     break;
-                case "ZgodaOtrzymywanieNewsletteraVendero.":
+                case "ZgodaOtrzymywanieNewsletteraVendero":
                     if (wartosc.Equals("1") || wartosc.ToUpper().Equals("TAK") || wartosc.ToUpper().Equals("TRUE"))
                         podmiot.Dane.ZgodaNaOtrzymywanieNewsletteraVendero = true;
                     else if (wartosc.Equals("0") || wartosc.ToUpper().Equals("NIE") || wartosc.ToUpper().Equals("FALSE"))
