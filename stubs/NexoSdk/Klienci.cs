@@ -47,7 +47,7 @@ namespace InsERT.Moria.Klienci
 
         public IEnumerable<Podmiot> WyszukajWgNazwy(string nazwa)
         {
-            return zapisane.Where(p => p.NazwaSkrocona == nazwa).ToList();
+            return Wszystkie(p => p.NazwaSkrocona == nazwa);
         }
 
         public IPodmiot UtworzFirme() => Nowy(new Podmiot { Firma = new Firma() });
