@@ -405,9 +405,9 @@ namespace Chilkat {
 			if (impl == null) { System.Threading.Monitor.Exit(m_lockImpl); return false; }
 			if (impl->m_magic != -1726921558) { System.Threading.Monitor.Exit(m_lockImpl); return false; }
 			impl->m_lastMethodSuccess = false;
-			bool retval = Module1.hoi(m_impl);
-			m_impl->m_lastMethodSuccess = retval;
 			System.Threading.Monitor.Exit(m_lockImpl);
+			bool retval = Module1.hoi(impl);
+			impl->m_lastMethodSuccess = retval;
 			return retval;
 
 		}
@@ -439,9 +439,9 @@ namespace Chilkat {
 			if (impl == null) { System.Threading.Monitor.Exit(m_lockImpl); return false; }
 			if (impl->m_magic != -1726921558) { System.Threading.Monitor.Exit(m_lockImpl); return false; }
 			impl->m_lastMethodSuccess = false;
-			bool retval = Module1.hoh(m_impl,maxWaitMs);
-			m_impl->m_lastMethodSuccess = retval;
 			System.Threading.Monitor.Exit(m_lockImpl);
+			bool retval = Module1.hoh(impl,maxWaitMs);
+			impl->m_lastMethodSuccess = retval;
 			return retval;
 
 		}
