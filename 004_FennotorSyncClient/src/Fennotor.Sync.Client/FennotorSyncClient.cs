@@ -52,7 +52,16 @@ namespace Fennotor.Sync.Client
     {
       try
       {
-        ChannelFactory.CreateChannel().StartSync(connStruct.connectionString, connStruct.uniUserId, connStruct.clientNo, connStruct.clientYear);
+        ICommunicationObject channel = (ICommunicationObject)ChannelFactory.CreateChannel();
+        try
+        {
+          ((IFennotorSyncControl)channel).StartSync(connStruct.connectionString, connStruct.uniUserId, connStruct.clientNo, connStruct.clientYear);
+          channel.Close();
+        }
+        finally
+        {
+          if (channel.State != CommunicationState.Closed) channel.Abort();
+        }
       }
       catch (EndpointNotFoundException)
       {
@@ -67,7 +76,16 @@ namespace Fennotor.Sync.Client
     {
       try
       {
-        ChannelFactoryService.CreateChannel().StartSync(connStruct.connectionString, connStruct.uniUserId, connStruct.clientNo, connStruct.clientYear);
+        ICommunicationObject channel = (ICommunicationObject)ChannelFactoryService.CreateChannel();
+        try
+        {
+          ((IFennotorSyncControl)channel).StartSync(connStruct.connectionString, connStruct.uniUserId, connStruct.clientNo, connStruct.clientYear);
+          channel.Close();
+        }
+        finally
+        {
+          if (channel.State != CommunicationState.Closed) channel.Abort();
+        }
       }
       catch (EndpointNotFoundException)
       {
