@@ -63,6 +63,10 @@ namespace Enterprise.Tests
 			Progress += (s, e) => Progresses.Add(e.Progress);
 		}
 
+		public Boolean Starting = true;
+
+		protected override Boolean SyncStarting() => Starting;
+
 		public override Int32[] GetSupportedSyncHandlerTypes() => Handlers.Keys.ToArray();
 
 		public override ISyncHandler GetSyncRegisterHandler(Int32 type) => new TestHandler(this, type, (h, a) =>
@@ -99,6 +103,12 @@ namespace Enterprise.Tests
 			Assert.Null(manager.SyncEverything());
 			Assert.Empty(manager.Ran);
 			Assert.Equal(new[] { "kjører allerede" }, manager.Messages);
+
+			provider.Lock = () => true;
+			manager.Starting = false;
+			Assert.Null(manager.SyncEverything());
+			Assert.Empty(manager.Ran);
+			Assert.Equal(1, provider.Releases);
 		}
 
 		[Fact]

@@ -416,7 +416,7 @@ namespace Fennotor.Sync
 					((MSLog)this.MSLog).PerformCleanup();
 				}
 
-				if (SyncStarting() == false) { return null; }
+				if (SyncStarting() == false) { SettingProvider.ReleaseLock(); return null; }
 
 				StepCount = types.Count();	//stepcount = общият брой стъпки.
 				CurrentStep = 0; //currentstep = броя на направените стъпки.
