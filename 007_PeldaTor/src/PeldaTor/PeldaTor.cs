@@ -36,6 +36,7 @@ namespace PeldaTor
         private readonly ManualResetEvent stopped = new ManualResetEvent(false);
         private ServiceHost host;
         private volatile ISyncManager currentManager;
+        private volatile bool cancelRequested;
         private SyncStatus latestStatus;
         private SyncProgress latestProgress;
 
@@ -101,12 +102,17 @@ namespace PeldaTor
         private void RunSync(QueuedSync sync)
         {
             Log.Information("Sync of client {ClientNo} ({ClientYear}) for Uni user {UniUserId} starting.", sync.ClientNo, sync.ClientYear, sync.UniUserId);
+            cancelRequested = false;
             var connection = new UniClientConnection(sync.ConnectionString, sync.UniUserId, sync.ClientNo, sync.ClientYear);
             var settings = connection.GetList<int>("SELECT ID FROM t..SyncSettings WHERE ClientNo = @1 AND Enable = 1", sync.ClientNo);
             Log.Debug("Found {Count} enabled sync settings for client {ClientNo}.", settings.Count, sync.ClientNo);
 
             foreach (var settingId in settings)
             {
+                if (cancelRequested)
+                {
+                    break;
+                }
                 var provider = new SyncSettingProvider(settingId, connection);
                 var manager = provider.CreateManager();
                 manager.StateChanged += (s, e) => Notify(x => x.StateChanged(new SyncStateInfo
@@ -203,6 +209,7 @@ namespace PeldaTor
             var manager = currentManager;
             if (manager != null)
             {
+                cancelRequested = true;
                 manager.DisableAllHandlersinThisSession = true;
             }
         }
