@@ -151,7 +151,7 @@ namespace Fennotor.Import.Data.UniV3.Customers
                 }
             }
 
-            if (!Header.ContainsKey("kontonr"))
+            if (bInsert)
             {
                 Header["kontonr"] = iKontoNr;
             }
@@ -429,7 +429,7 @@ namespace Fennotor.Import.Data.UniV3.Customers
             {
                 {"name", sName}
             };
-            if (Connection.InsertOrUpdate("c..c_Name", "ID", iNameLink, dictName, null) < 0)
+            if ((Contact.ContainsKey("name") || !Contact.ContainsKey("id") || Contact["id"].TryTo(0) <= 0) && Connection.InsertOrUpdate("c..c_Name", "ID", iNameLink, dictName, null) < 0)
             {
                 throw new UniCustomerException("Failed save contact name " + sName + "!");
             }
