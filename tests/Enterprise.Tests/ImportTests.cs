@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Fennotor.Import.Data.UniV3.Customers;
 using Fennotor.Interop.UniV3;
@@ -40,16 +41,24 @@ namespace Enterprise.Tests
 			var (connection, us) = Connect(sql => sql == "SELECT MAX(ID) as it FROM c..c_phone" ? (Object)41 : null);
 			var fields = new Dictionary<String, Object> { { "phone", "123" }, { "amount", 2.5m }, { "weight", 1.5 } };
 			var newFields = new Dictionary<String, Object> { { "NameLink", 9 } };
-
-			Assert.Equal(42, connection.InsertOrUpdate("c..c_phone", "ID", 0, fields, newFields));
-			Assert.Equal(7, connection.InsertOrUpdate("c..c_phone", "ID", 7, fields, newFields));
+			var culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("nb-NO");
+			try
+			{
+				Assert.Equal(42, connection.InsertOrUpdate("c..c_phone", "ID", 0, fields, newFields));
+				Assert.Equal(7, connection.InsertOrUpdate("c..c_phone", "ID", 7, fields, newFields));
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 
 			Assert.Equal(new[]
 			{
 				"exec sp_executesql N'INSERT INTO c..c_phone (ID,phone,amount,weight,NameLink) VALUES (@ID,@_Fphone,@_Famount,@_Fweight,@_FNameLink)'," +
-				"N'@ID int,@_Fphone nvarchar(3),@_Famount decimal,@_Fweight float,@_FNameLink int',@ID=42,@_Fphone=N'123',@_Famount=2.5,@_Fweight=1.5,@_FNameLink=9",
+				"N'@ID int,@_Fphone nvarchar(3),@_Famount decimal(2,1),@_Fweight float,@_FNameLink int',@ID=42,@_Fphone=N'123',@_Famount=2.5,@_Fweight=1.5,@_FNameLink=9",
 				"exec sp_executesql N'INSERT INTO c..c_phone (ID,phone,amount,weight,NameLink) VALUES (@ID,@_Fphone,@_Famount,@_Fweight,@_FNameLink)'," +
-				"N'@ID int,@_Fphone nvarchar(3),@_Famount decimal,@_Fweight float,@_FNameLink int',@ID=7,@_Fphone=N'123',@_Famount=2.5,@_Fweight=1.5,@_FNameLink=9"
+				"N'@ID int,@_Fphone nvarchar(3),@_Famount decimal(2,1),@_Fweight float,@_FNameLink int',@ID=7,@_Fphone=N'123',@_Famount=2.5,@_Fweight=1.5,@_FNameLink=9"
 			}, us.db.Executed);
 		}
 

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -103,7 +104,7 @@ namespace Fennotor.Import.Data.UniV3.Customers
 
 		private static string FormatSqlValue(DbParameter prm)
 		{
-			if (prm.Value == DBNull.Value)
+			if (prm.Value == null || prm.Value == DBNull.Value)
 				return "NULL";
 			switch (prm.DbType)
 			{
@@ -116,19 +117,19 @@ namespace Fennotor.Import.Data.UniV3.Customers
 				case System.Data.DbType.Boolean:
 					return (bool)prm.Value ? "1" : "0";
 				case System.Data.DbType.DateTime:
-					return $"'{prm.Value.ToString()}'";
+					return $"'{((DateTime)prm.Value).ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
 				case System.Data.DbType.DateTime2:
-					return $"'{prm.Value.ToString()}'";
+					return $"'{((DateTime)prm.Value).ToString("yyyy-MM-dd'T'HH:mm:ss.fffffff", CultureInfo.InvariantCulture)}'";
 				case System.Data.DbType.Decimal:
-					return prm.Value.ToString();
+					return Convert.ToString(prm.Value, CultureInfo.InvariantCulture);
 				case System.Data.DbType.Guid:
 					return $"'{prm.Value.ToString()}'";
 				case System.Data.DbType.Double:
-					return prm.Value.ToString();
+					return Convert.ToString(prm.Value, CultureInfo.InvariantCulture);
 				case System.Data.DbType.Byte:
 					return prm.Value.ToString();
 				default:
-					return prm.DbType.ToString();
+					return Convert.ToString(prm.Value, CultureInfo.InvariantCulture);
 			}
 		}
 
@@ -158,7 +159,8 @@ namespace Fennotor.Import.Data.UniV3.Customers
 					s.Append("datetime2");
 					break;
 				case System.Data.DbType.Decimal:
-					s.Append("decimal");
+					var dec = new System.Data.SqlTypes.SqlDecimal(Convert.ToDecimal(prm.Value, CultureInfo.InvariantCulture));
+					s.AppendFormat("decimal({0},{1})", Math.Max(dec.Precision, dec.Scale), dec.Scale);
 					break;
 				case System.Data.DbType.Guid:
 					s.Append("uniqueidentifier");
@@ -170,7 +172,7 @@ namespace Fennotor.Import.Data.UniV3.Customers
 					s.Append("tinyint");
 					break;
 				default:
-					s.Append(prm.DbType.ToString());
+					s.Append(((SqlParameter)prm).SqlDbType.ToString().ToLowerInvariant());
 					break;
 			}
 			return s.ToString();
