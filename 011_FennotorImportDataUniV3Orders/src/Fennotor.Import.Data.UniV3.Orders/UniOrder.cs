@@ -354,6 +354,7 @@ namespace Fennotor.Import.Data.UniV3.Orders
                     m_error = "Failed get TrackingID";
 
                     Log(LogLevel.Error, "Failed getting TrackingID");
+                    us.ReleaseSync(orderno, "ordre");
                     return false;
                 }
 
