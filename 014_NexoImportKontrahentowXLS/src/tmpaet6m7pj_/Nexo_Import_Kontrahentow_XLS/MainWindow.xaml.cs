@@ -1650,13 +1650,13 @@ namespace Nexo_Import_Kontrahentow_XLS
                         {
                             jestWybraneRozpoznawaniePoPolu = true;
                         }
-                        else if ((dataGridView1.Items[i] as DGVRow).schemat.WybranePole.Equals("NIP"))
+                        if ((dataGridView1.Items[i] as DGVRow).schemat.WybranePole.Equals("NIP"))
                         {
                             czyWybranoPoleNIP = true;
                         }
                     }
 
-                    if (aktualizujZGusCheckBox.IsChecked.Value && !czyWybranoPoleNIP)
+                    if (aktualizujZGusCheckBox.IsChecked.Value && !czyWybranoPoleNIP && sender != null)
                     {
                         if (System.Windows.MessageBox.Show("Wybrano opcję pobierania danych z GUS, ale nie zaznaczono na schemacie pola \"NIP\" koniecznego do pobrania tych danych z GUS. Bez wskazania danych z numerem NIP podmiotu nie pobiorą się żadne dane z GUS.\n\nCzy chcesz wskazać na schemacie kolumnę z numerem NIP podmiotu przed procesem importu?", "Czy chcesz wybrać kolumnę z numerem NIP?", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Warning) == MessageBoxResult.Yes)
                         {
@@ -3008,7 +3008,9 @@ namespace Nexo_Import_Kontrahentow_XLS
             if (wb != null)
             {
                 e.Cancel = true;
-                System.Diagnostics.Process.Start(wb.StatusText);
+                Uri adres;
+                if (Uri.TryCreate(wb.StatusText, UriKind.Absolute, out adres) && (adres.Scheme == Uri.UriSchemeHttp || adres.Scheme == Uri.UriSchemeHttps || adres.Scheme == Uri.UriSchemeMailto))
+                    System.Diagnostics.Process.Start(adres.AbsoluteUri);
             }
         }
 
