@@ -71,8 +71,18 @@ namespace zatca
             timer = new Timer(configurations.Interval) { AutoReset = false };
             timer.Elapsed += (s, e) =>
             {
-                ReportInvoices();
-                timer.Start();
+                try
+                {
+                    ReportInvoices();
+                }
+                catch (Exception ex)
+                {
+                    log.WriteLog(ex, "Service");
+                }
+                finally
+                {
+                    timer.Start();
+                }
             };
             timer.Start();
             log.WriteLog($"Started, reporting the invoices of {xmlFilePath} to {reportingUri} every {configurations.Interval} ms", "Service");
@@ -123,7 +133,10 @@ namespace zatca
             {
                 var reported = Path.Combine(xmlFilePath, "Reported");
                 Directory.CreateDirectory(reported);
-                File.Move(file, Path.Combine(reported, name));
+                var target = Path.Combine(reported, name);
+                if (File.Exists(target))
+                    target = Path.Combine(reported, $"{Path.GetFileNameWithoutExtension(name)}_{DateTime.Now:yyyyMMddHHmmssfff}{Path.GetExtension(name)}");
+                File.Move(file, target);
             }
         }
     }

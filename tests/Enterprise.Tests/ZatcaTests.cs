@@ -39,6 +39,8 @@ namespace Enterprise.Tests
 			var bad = Guid.NewGuid() + ".xml";
 			var (folder, prefix, service) = Create((good, "3cf5ee18-ee25-44ea-a444-2c37ba7f28be"), (bad, null));
 			var authority = ZatcaSimulator.Program.Start(prefix);
+			Directory.CreateDirectory(Path.Combine(folder, "Invoices", "Reported"));
+			File.WriteAllText(Path.Combine(folder, "Invoices", "Reported", good), "");
 
 			service.OnDebug();
 			Wait.For(() => Log(bad).Length >= 6);
@@ -47,7 +49,8 @@ namespace Enterprise.Tests
 
 			Assert.Equal(new[] { "REPORTED (HTTP 200, uuid 3cf5ee18-ee25-44ea-a444-2c37ba7f28be)", "INFO invoice-accepted: The invoice is well-formed and its hash and UUID match" },
 				Log(good).Select(x => x.Substring(x.IndexOf("] ") + 2)));
-			Assert.True(File.Exists(Path.Combine(folder, "Invoices", "Reported", good)));
+			Assert.False(File.Exists(Path.Combine(folder, "Invoices", good)));
+			Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, "Invoices", "Reported")).Length);
 			Assert.Contains(Log(bad), x => x.EndsWith("] ERROR missing-uuid: The invoice has no cbc:UUID"));
 			Assert.True(File.Exists(Path.Combine(folder, "Invoices", bad)));
 		}
@@ -60,6 +63,10 @@ namespace Enterprise.Tests
 
 			service.OnDebug();
 			Wait.For(() => Log(name).Any(x => x.Contains("] ERROR System.AggregateException")));
+			Directory.Delete(Path.Combine(folder, "Invoices"), true);
+			Wait.For(() => Log("Service").Any(x => x.Contains("] ERROR ") && x.Contains(folder)));
+			Directory.CreateDirectory(Path.Combine(folder, "Invoices"));
+			File.WriteAllText(Path.Combine(folder, "Invoices", name), Invoice(name, "8e6000cf-1a98-4174-b3e7-b5d5954bc10d"));
 			var authority = ZatcaSimulator.Program.Start(prefix);
 			Wait.For(() => Log(name).Any(x => x.Contains("] REPORTED")));
 			authority.Stop();
