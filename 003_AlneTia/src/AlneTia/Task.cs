@@ -642,11 +642,10 @@ namespace Chilkat {
 				return false;
 			}
 			this.m_impl->inUseCount = (int)((byte)0);
-			
-			bool retVal = Module1.hng(this.m_impl);
-			this.m_impl->inUseCount = retVal ? 1 : 0;
-
+			ClsTask *impl = this.m_impl;
 			Monitor.Exit(this.m_lockImpl);
+			bool retVal = Module1.hng(impl);
+			impl->inUseCount = retVal ? 1 : 0;
 			return retVal;
 		}
 
@@ -695,11 +694,10 @@ namespace Chilkat {
 				return false;
 			}
 			this.m_impl->inUseCount = (int)((byte)0);
-			
-			bool retVal = Module1.hne(this.m_impl,maxWaitMs);
-			this.m_impl->inUseCount = retVal ? 1 : 0;
-
+			ClsTask *impl = this.m_impl;
 			Monitor.Exit(this.m_lockImpl);
+			bool retVal = Module1.hne(impl,maxWaitMs);
+			impl->inUseCount = retVal ? 1 : 0;
 			return retVal;
 		}
 
