@@ -29,8 +29,12 @@ namespace Enterprise.Tests
 			return (folder, prefix, new zatca.Zatca(Path.Combine(folder, "appsettings.json")));
 		}
 
-		private static String[] Log(String source) =>
-			File.ReadAllLines(zatca.ExceptionHandler.ExceptionHandler.LogFile).Where(x => x.Contains("[" + source + "]")).ToArray();
+		/// <summary>Reads the log sharing it for writing, so the service's own writes don't fail meanwhile.</summary>
+		private static String[] Log(String source)
+		{
+			using (var reader = new StreamReader(new FileStream(zatca.ExceptionHandler.ExceptionHandler.LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+				return reader.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.None).Where(x => x.Contains("[" + source + "]")).ToArray();
+		}
 
 		[Fact]
 		public void GoodInvoiceIsReportedOnceAndTheBadOnesErrorsAreLogged()
