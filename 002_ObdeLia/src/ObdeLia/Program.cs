@@ -19,10 +19,10 @@ namespace ObdeLia
 
             var options = new OptionSet() 
             {
-                { "connect=", x => connectionstring = (string)x },
-                { "userid=", x => uniuserid = int.Parse((string)x) },
-                { "client=", x => client = int.Parse((string)x)},
-                { "year=", x => year = int.Parse((string)x)},
+                { "connect=", x => connectionstring = x },
+                { "userid=", x => uniuserid = int.Parse(x) },
+                { "client=", x => client = int.Parse(x)},
+                { "year=", x => year = int.Parse(x)},
             };
             options.Parse(Environment.GetCommandLineArgs());
 
