@@ -50,23 +50,7 @@ namespace Fennotor.Sync.Client
 
     private void InvokeSync(ConnectionInfo connStruct)
     {
-      try
-      {
-        ICommunicationObject channel = (ICommunicationObject)ChannelFactory.CreateChannel();
-        try
-        {
-          ((IFennotorSyncControl)channel).StartSync(connStruct.connectionString, connStruct.uniUserId, connStruct.clientNo, connStruct.clientYear);
-          channel.Close();
-        }
-        finally
-        {
-          if (channel.State != CommunicationState.Closed) channel.Abort();
-        }
-      }
-      catch (EndpointNotFoundException)
-      {
-        return;
-      }
+      InvokeSync(ChannelFactory, connStruct);
     }
 
     /// <summary>
@@ -74,9 +58,17 @@ namespace Fennotor.Sync.Client
     /// </summary>
     private void InvokeSyncOnService(ConnectionInfo connStruct)
     {
+      InvokeSync(ChannelFactoryService, connStruct);
+    }
+
+    /// <summary>
+    /// Ber endepunktet til fabrikken om å synkronisere, og lukker kanalen etterpå
+    /// </summary>
+    private void InvokeSync(DuplexChannelFactory<IFennotorSyncControl> factory, ConnectionInfo connStruct)
+    {
       try
       {
-        ICommunicationObject channel = (ICommunicationObject)ChannelFactoryService.CreateChannel();
+        ICommunicationObject channel = (ICommunicationObject)factory.CreateChannel();
         try
         {
           ((IFennotorSyncControl)channel).StartSync(connStruct.connectionString, connStruct.uniUserId, connStruct.clientNo, connStruct.clientYear);
