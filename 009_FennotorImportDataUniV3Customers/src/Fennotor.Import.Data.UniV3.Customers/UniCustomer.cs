@@ -348,6 +348,7 @@ namespace Fennotor.Import.Data.UniV3.Customers
             Log(LogLevel.Debug, $"Finish DoesExist({iKontoNr}) through uf_KundeLevLib.uf_Kunde object");
 
             var iID = Contact.ContainsKey("id") ? Contact["id"].TryTo(0) : -1;
+            bool bNewContact = iID <= 0;
 
             if (iID <= 0)
             {
@@ -429,7 +430,7 @@ namespace Fennotor.Import.Data.UniV3.Customers
             {
                 {"name", sName}
             };
-            if ((Contact.ContainsKey("name") || !Contact.ContainsKey("id") || Contact["id"].TryTo(0) <= 0) && Connection.InsertOrUpdate("c..c_Name", "ID", iNameLink, dictName, null) < 0)
+            if ((Contact.ContainsKey("name") || bNewContact) && Connection.InsertOrUpdate("c..c_Name", "ID", iNameLink, dictName, null) < 0)
             {
                 throw new UniCustomerException("Failed save contact name " + sName + "!");
             }
