@@ -121,6 +121,10 @@ namespace Nexo_Import_Kontrahentow_XLS {
 
             if(!flagaWczytywania) {
                 try {
+                    if(Properties.Settings.Default.wymaganaAktualizacja) {
+                        Properties.Settings.Default.Upgrade();
+                        Properties.Settings.Default.wymaganaAktualizacja = false;
+                    }
                     Properties.Settings.Default.kodowanieCSV = comboBoxKodowanie.Text;
                     Properties.Settings.Default.pierwszyWierszJakoNaglowek = checkBoxPierwszyJakoNaglowek.Checked;
                     Properties.Settings.Default.separatorKolumn = column;
@@ -128,7 +132,6 @@ namespace Nexo_Import_Kontrahentow_XLS {
                     Properties.Settings.Default.separatorTManual = checkBoxRecznyTekstu.Checked;
                     Properties.Settings.Default.seperatorKManual = radioButtonRecznyKolumn.Checked;
                     Properties.Settings.Default.Save();
-                    Properties.Settings.Default.Upgrade();
                 }
                 catch {
                 }

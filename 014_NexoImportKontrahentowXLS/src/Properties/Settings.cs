@@ -9,6 +9,16 @@ namespace Nexo_Import_Kontrahentow_XLS.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Ustawienia poprzedniej wersji jeszcze nie przeniesione
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("True")]
+        public bool wymaganaAktualizacja
+        {
+            get { return (bool)this["wymaganaAktualizacja"]; }
+            set { this["wymaganaAktualizacja"] = value; }
+        }
+
         [UserScopedSetting, DefaultSettingValue("UTF-8")]
         public string kodowanieCSV
         {
