@@ -5,7 +5,9 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Security.Principal;
 using System.ServiceModel;
+using System.ServiceModel.Security;
 using System.ServiceProcess;
 using System.Threading;
 
@@ -185,6 +187,12 @@ namespace PeldaTor
 
         public void StopTheService()
         {
+            // Over pipen kan bare tjenestens egen konto eller en administrator stoppe den.
+            var caller = ServiceSecurityContext.Current;
+            if (caller != null && caller.WindowsIdentity.User != WindowsIdentity.GetCurrent().User && !new WindowsPrincipal(caller.WindowsIdentity).IsInRole(WindowsBuiltInRole.Administrator))
+            {
+                throw new SecurityAccessDeniedException();
+            }
             Log.Information("Stop requested.");
             stopped.Set();
             if (!Environment.UserInteractive)
