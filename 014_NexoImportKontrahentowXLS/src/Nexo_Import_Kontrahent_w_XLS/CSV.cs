@@ -121,10 +121,6 @@ namespace Nexo_Import_Kontrahentow_XLS {
 
             if(!flagaWczytywania) {
                 try {
-                    if(Properties.Settings.Default.wymaganaAktualizacja) {
-                        Properties.Settings.Default.Upgrade();
-                        Properties.Settings.Default.wymaganaAktualizacja = false;
-                    }
                     Properties.Settings.Default.kodowanieCSV = comboBoxKodowanie.Text;
                     Properties.Settings.Default.pierwszyWierszJakoNaglowek = checkBoxPierwszyJakoNaglowek.Checked;
                     Properties.Settings.Default.separatorKolumn = column;
@@ -140,6 +136,10 @@ namespace Nexo_Import_Kontrahentow_XLS {
 
         private void wczytajUstawienia() {
             try {
+                if(Properties.Settings.Default.wymaganaAktualizacja) {
+                    Properties.Settings.Default.Upgrade();
+                    Properties.Settings.Default.wymaganaAktualizacja = false;
+                }
                 comboBoxKodowanie.Text = Properties.Settings.Default.kodowanieCSV;
                 checkBoxPierwszyJakoNaglowek.Checked = Properties.Settings.Default.pierwszyWierszJakoNaglowek;
                 textBoxRecznyKolumn.Text = $"{ Properties.Settings.Default.separatorKolumn}";
